@@ -1,0 +1,19 @@
+namespace XImagingXhandler.XDAL
+{
+    /// <summary>
+    /// 暂停步骤
+    /// </summary>
+    public class MethodPauseMove : MethodBase
+    {
+        public string labwareText { get; set; }
+        public string labwareValue { get; set; }
+        public string positionText { get; set; }
+        public string positionValue { get; set; }
+        public string armText { get; set; }
+        public string armValue { get; set; }
+        public string labwaretipText { get; set; }
+        public string labwaretipValue { get; set; }
+        public string pauseTime { get; set; }
+        public string pauseTipInfo { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace XImagingXhandler.XDAL
+{
+    /// <summary>
+    /// 卸载枪头步骤
+    /// </summary>
+    public class MethodUnloadTips : MethodBase
+    {
+        public string labwareText { get; set; }
+        public string labwareValue { get; set; }
+        public string positionText { get; set; }
+        public string positionValue { get; set; }
+        public string armText { get; set; }
+        public string armValue { get; set; }
+        public string labwaretipText { get; set; }
+        public string labwaretipValue { get; set; }
+        public string wellarray { get; set; }
+    }
+}
