@@ -419,11 +419,11 @@ namespace XCore
             XmlNodeList variableNameNodes = xmlNode.SelectNodes("variableName");
             DataTable transferFileTable = new DataTable();
             // A column is added for each variableName node found; its name comes from the node's
-            // element name.
+            // name attribute.
             foreach (XmlNode singleNode in variableNameNodes)
             {
                 DataColumn dataColumn = new DataColumn();
-                dataColumn.ColumnName = singleNode.Name.ToString();
+                dataColumn.ColumnName = singleNode.Attributes["name"].Value;
                 transferFileTable.Columns.Add(dataColumn);
             }
             // Rows are read column-major: each variableName node is one column and its i-th child

@@ -201,7 +201,7 @@ namespace XCore
             string[] filePath = Directory.GetFiles(basePath);
             foreach (var item in filePath)
             {
-                string filename = item.Substring(item.LastIndexOf('\\') + 1, item.Length - item.LastIndexOf('\\') - 5);
+                string filename = item.Substring(item.LastIndexOf(Path.DirectorySeparatorChar) + 1, item.Length - item.LastIndexOf(Path.DirectorySeparatorChar) - 5);
                 methodList.Add(filename);
             }
             return methodList;
