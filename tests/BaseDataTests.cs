@@ -33,15 +33,16 @@ namespace XCoreBLL.Tests
         }
 
         [Fact]
-        public void ARenameIsRefusedOnlyForANameAnotherTypeHolds()
+        public void ARenameIsRefusedOnlyForANameAnotherTypeHoldsAndKeepsTheKind()
         {
             LabwareTypeBll bll = new LabwareTypeBll();
-            ObservableCollection<LabwareType> shown = new ObservableCollection<LabwareType>();
-            bll.AddNewLabwareTypeInfoWithCheck("A", "a", shown);
+            bll.AddLabwareTypeInfo(new LabwareType { labwaretype_id = "d1", labwaretype_name = "A", is_default_type = 1, labware_type_status = 1 });
+            ObservableCollection<LabwareType> shown = bll.GetLabwareTypeListInfo(1);
             bll.AddNewLabwareTypeInfoWithCheck("B", "b", shown);
-            Assert.Equal(-2, bll.AddNewLabwareTypeInfoWithCheck("B", "b", shown, shown[0].labwaretype_id));
+            Assert.Equal(-2, bll.AddNewLabwareTypeInfoWithCheck("B", "b", shown, "d1"));
             Assert.Equal("A", shown[0].labwaretype_name);
-            Assert.Equal(1, bll.AddNewLabwareTypeInfoWithCheck("A", "a2", shown, shown[0].labwaretype_id));
+            Assert.Equal(1, bll.AddNewLabwareTypeInfoWithCheck("A", "a2", shown, "d1"));
+            Assert.Equal("a2", bll.GetLabwareTypeListInfo(1).Single().labware_well_name_en);
         }
 
         [Fact]
