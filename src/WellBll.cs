@@ -16,7 +16,8 @@ namespace XCore
                 listRow.Add(rownumber);
                 for (int j = 1; j < columnNum+1; j++)
                 {
-                    listColumn.Add(j);
+                    if (i == 1)
+                        listColumn.Add(j);
                     string W = rownumber + j.ToString();
                     listAll.Add(W);
                 }

@@ -101,6 +101,7 @@ namespace XCoreBLL.Tests
         {
             Well well = new WellBll().GenerateWellInformation(8, 12);
             Assert.Equal(new object[] { "A", "B", "C", "D", "E", "F", "G", "H" }, well.rowName.ToArray());
+            Assert.Equal(new object[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 }, well.columnName.ToArray());
             Assert.Equal(96, well.WellName.Count);
             Assert.Equal("A1", well.WellName[0]);
             Assert.Equal("H12", well.WellName[95]);
