@@ -86,10 +86,12 @@ namespace XCore
                     // The id is assigned only after the duplicate check, as 32 hex digits with no
                     // hyphens from the "N" format.
                     labwareType.labwaretype_id = Guid.NewGuid().ToString("N");
-                    // The item is added to custdata before the insert, so it stays in the list
-                    // even when the insert returns a value other than 1.
-                    custdata.Add(labwareType);
-                    return AddLabwareTypeInfo(labwareType);
+                    // The item joins custdata only when the insert returns 1, so a failed insert
+                    // leaves no entry in the list.
+                    int result = AddLabwareTypeInfo(labwareType);
+                    if (result == 1)
+                        custdata.Add(labwareType);
+                    return result;
                 }
             }
 
