@@ -64,10 +64,12 @@ namespace XCore
                     return 9;
 
                 case "安装枪头":
+                case "安装吸头":
                 case "Method_LoadTips":
                     return 10;
                
                 case "卸载枪头":
+                case "卸载吸头":
                 case "Method_UnLoadTips":
                     return 11;
 
@@ -190,6 +192,21 @@ namespace XCore
             
                 case 1:
                     return "结束";
+
+                case 17:
+                    return "结束循环";
+                case 18:
+                    return "结束组合";
+                case 19:
+                    return "拍照";
+                case 20:
+                    return "挑选";
+                case 21:
+                    return "涂布";
+                case 22:
+                    return "涂布文件";
+                case 23:
+                    return "涂布报告";
                 
                 default:
                     return name;
