@@ -12,14 +12,14 @@ namespace XCore
             System.Collections.ArrayList listAll = new System.Collections.ArrayList();
             for (int i = 1; i < rowNum+1; i++)
             {
-                string rownumber = GetColumnChar(i-1);
-                listRow.Add(rownumber);
+                string rowName = GetColumnChar(i-1);
+                listRow.Add(rowName);
                 for (int j = 1; j < columnNum+1; j++)
                 {
                     if (i == 1)
                         listColumn.Add(j);
-                    string W = rownumber + j.ToString();
-                    listAll.Add(W);
+                    string wellName = rowName + j.ToString();
+                    listAll.Add(wellName);
                 }
             }
             well.rowName = listRow;
@@ -34,11 +34,11 @@ namespace XCore
         /// <returns></returns>
         private static string GetColumnChar(int col)
         {
-            int remainder = col / 26;
-            int divisor = col % 26;
-            if (remainder > 0)
-                return (GetColumnChar(remainder - 1) + (char)(divisor + 65));
-            return ((char)(divisor + 65)).ToString();
+            int quotient = col / 26;
+            int remainder = col % 26;
+            if (quotient > 0)
+                return (GetColumnChar(quotient - 1) + (char)(remainder + 65));
+            return ((char)(remainder + 65)).ToString();
         }
     }
 }
