@@ -483,26 +483,26 @@ namespace XCore
         }
 
         //从Xml节点中获取模型
-        public MethodMixing GenerateMethodMixing(XmlNode xmlNodeAspirate)
+        public MethodMixing GenerateMethodMixing(XmlNode xmlNodeMixing)
         {
             MethodMixing methodMixing = new MethodMixing();
-            methodMixing.isrun = xmlNodeAspirate.SelectSingleNode("isrun").InnerText;
-            methodMixing.status = xmlNodeAspirate.SelectSingleNode("status").InnerText;
-            methodMixing.name = xmlNodeAspirate.SelectSingleNode("name").InnerText;
-            methodMixing.label = xmlNodeAspirate.SelectSingleNode("label").InnerText;
-            methodMixing.labwareText = xmlNodeAspirate.SelectSingleNode("labware/text").InnerText;
-            methodMixing.labwareValue = xmlNodeAspirate.SelectSingleNode("labware/value").InnerText;
-            methodMixing.positionText = xmlNodeAspirate.SelectSingleNode("position/text").InnerText;
-            methodMixing.positionValue = xmlNodeAspirate.SelectSingleNode("position/value").InnerText;
-            methodMixing.armText = xmlNodeAspirate.SelectSingleNode("arm/text").InnerText;
-            methodMixing.armValue = xmlNodeAspirate.SelectSingleNode("arm/value").InnerText;
-            methodMixing.labwaretipText = xmlNodeAspirate.SelectSingleNode("labwaretip/text").InnerText;
-            methodMixing.labwaretipValue = xmlNodeAspirate.SelectSingleNode("labwaretip/value").InnerText;
-            methodMixing.wellarray = xmlNodeAspirate.SelectSingleNode("wellarray").InnerText;
-            methodMixing.mixvolume = xmlNodeAspirate.SelectSingleNode("mixvolume").InnerText;
-            methodMixing.mixcount = xmlNodeAspirate.SelectSingleNode("mixcount").InnerText;
-            methodMixing.liquididText = xmlNodeAspirate.SelectSingleNode("liquidid/text").InnerText;
-            methodMixing.liquididValue = xmlNodeAspirate.SelectSingleNode("liquidid/value").InnerText;
+            methodMixing.isrun = xmlNodeMixing.SelectSingleNode("isrun").InnerText;
+            methodMixing.status = xmlNodeMixing.SelectSingleNode("status").InnerText;
+            methodMixing.name = xmlNodeMixing.SelectSingleNode("name").InnerText;
+            methodMixing.label = xmlNodeMixing.SelectSingleNode("label").InnerText;
+            methodMixing.labwareText = xmlNodeMixing.SelectSingleNode("labware/text").InnerText;
+            methodMixing.labwareValue = xmlNodeMixing.SelectSingleNode("labware/value").InnerText;
+            methodMixing.positionText = xmlNodeMixing.SelectSingleNode("position/text").InnerText;
+            methodMixing.positionValue = xmlNodeMixing.SelectSingleNode("position/value").InnerText;
+            methodMixing.armText = xmlNodeMixing.SelectSingleNode("arm/text").InnerText;
+            methodMixing.armValue = xmlNodeMixing.SelectSingleNode("arm/value").InnerText;
+            methodMixing.labwaretipText = xmlNodeMixing.SelectSingleNode("labwaretip/text").InnerText;
+            methodMixing.labwaretipValue = xmlNodeMixing.SelectSingleNode("labwaretip/value").InnerText;
+            methodMixing.wellarray = xmlNodeMixing.SelectSingleNode("wellarray").InnerText;
+            methodMixing.mixvolume = xmlNodeMixing.SelectSingleNode("mixvolume").InnerText;
+            methodMixing.mixcount = xmlNodeMixing.SelectSingleNode("mixcount").InnerText;
+            methodMixing.liquididText = xmlNodeMixing.SelectSingleNode("liquidid/text").InnerText;
+            methodMixing.liquididValue = xmlNodeMixing.SelectSingleNode("liquidid/value").InnerText;
 
             return methodMixing;
         }
@@ -771,7 +771,7 @@ namespace XCore
             methodCoatingReport.filePath = xmlNode.SelectSingleNode("filePath").InnerText;
             // The report columns are built from the ListName nodes before the suffix and file name
             // are read.
-            methodCoatingReport.reportColumns = GenerateReporColumnList(xmlNode);
+            methodCoatingReport.reportColumns = GenerateReportColumnList(xmlNode);
             methodCoatingReport.filePostfix = xmlNode.SelectSingleNode("filePostfix").InnerText;
             methodCoatingReport.fileName = xmlNode.SelectSingleNode("fileName").InnerText;
             return methodCoatingReport;
@@ -782,22 +782,22 @@ namespace XCore
         /// </summary>
         /// <param name="xmlNode"></param>
         /// <returns></returns>
-        private List<ReportColumn> GenerateReporColumnList(XmlNode xmlNode)
+        private List<ReportColumn> GenerateReportColumnList(XmlNode xmlNode)
         {
             List<ReportColumn> reportColumnList = new List<ReportColumn>();
             // At least three ListName nodes are expected, and the second and third must each have
             // at least as many children as the first, which sets the number of columns.
-            XmlNodeList reportcolumn_idNodes = xmlNode.SelectNodes("ListName");
+            XmlNodeList listNameNodes = xmlNode.SelectNodes("ListName");
             // The three ListName nodes are read in document order as parallel lists: the first
             // holds ids, the second names and the third short names. Entry i of each is paired
             // into one ReportColumn.
-            for (int i = 0; i < reportcolumn_idNodes[0].ChildNodes.Count; i++)
+            for (int i = 0; i < listNameNodes[0].ChildNodes.Count; i++)
             {
                 ReportColumn reportcolumn = new ReportColumn();
                 // Index 0 is the id list and also sets how many report columns are built.
-                reportcolumn.reportcolumn_id = reportcolumn_idNodes[0].ChildNodes[i].InnerText;
-                reportcolumn.reportcolumn_name = reportcolumn_idNodes[1].ChildNodes[i].InnerText;
-                reportcolumn.reportcolumn_sname = reportcolumn_idNodes[2].ChildNodes[i].InnerText;
+                reportcolumn.reportcolumn_id = listNameNodes[0].ChildNodes[i].InnerText;
+                reportcolumn.reportcolumn_name = listNameNodes[1].ChildNodes[i].InnerText;
+                reportcolumn.reportcolumn_sname = listNameNodes[2].ChildNodes[i].InnerText;
                 reportColumnList.Add(reportcolumn);
             }
             return reportColumnList;

@@ -215,8 +215,8 @@ namespace XCore
         public List<string> GenerateMethodNamesByBaseMethodPath(string basePath)
         {
             List<string> methodList = new List<string>();
-            string[] filePath = Directory.GetFiles(basePath);
-            foreach (var item in filePath)
+            string[] filePaths = Directory.GetFiles(basePath);
+            foreach (var item in filePaths)
             {
                 string filename = item.Substring(item.LastIndexOf(Path.DirectorySeparatorChar) + 1, item.Length - item.LastIndexOf(Path.DirectorySeparatorChar) - 5);
                 methodList.Add(filename);
