@@ -169,11 +169,9 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodAspirate methodAspirate)
         {
-            string content = string.Empty;
             // Builds the list-item summary from the display texts only, using the same field order
             // as the template entries in GenerateStringOfMethod.
-            content = "参数：{台面位置:" + methodAspirate.positionText + "}" + "{臂:" + methodAspirate.armText + "}" + "{吸头:" + methodAspirate.labwaretipText + "}" + "{孔位:" + methodAspirate.wellarray + "}" + "{体积:" + methodAspirate.wellvolume + "}" + "{液体参数：" + methodAspirate.liquididText + "}";
-            return content;
+            return "参数：{台面位置:" + methodAspirate.positionText + "}" + "{臂:" + methodAspirate.armText + "}" + "{吸头:" + methodAspirate.labwaretipText + "}" + "{孔位:" + methodAspirate.wellarray + "}" + "{体积:" + methodAspirate.wellvolume + "}" + "{液体参数：" + methodAspirate.liquididText + "}";
         }
 
         //从Xml节点中获取模型
@@ -209,9 +207,7 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodDispense methodDispense)
         {
-            string content = string.Empty;
-            content = "参数：{台面位置:" + methodDispense.positionText + "}" + "{臂:" + methodDispense.armText + "}" + "{吸头:" + methodDispense.labwaretipText + "}" + "{孔位:" + methodDispense.wellarray + "}" + "{体积:" + methodDispense.wellvolume + "}" + "{液体参数：" + methodDispense.liquididText + "}";
-            return content;
+            return "参数：{台面位置:" + methodDispense.positionText + "}" + "{臂:" + methodDispense.armText + "}" + "{吸头:" + methodDispense.labwaretipText + "}" + "{孔位:" + methodDispense.wellarray + "}" + "{体积:" + methodDispense.wellvolume + "}" + "{液体参数：" + methodDispense.liquididText + "}";
         }
 
         //从Xml节点中获取模型
@@ -244,9 +240,7 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodLoadTips methodLoadTips)
         {
-            string content = string.Empty;
-            content = "参数：{台面位置:" + methodLoadTips.positionText + "}" + "{臂:" + methodLoadTips.armText + "}" + "{吸头:" + methodLoadTips.labwaretipText + "}" + "{孔位:" + methodLoadTips.wellarray + "}";
-            return content;
+            return "参数：{台面位置:" + methodLoadTips.positionText + "}" + "{臂:" + methodLoadTips.armText + "}" + "{吸头:" + methodLoadTips.labwaretipText + "}" + "{孔位:" + methodLoadTips.wellarray + "}";
         }
 
         //从Xml节点中获取模型
@@ -273,9 +267,7 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodUnloadTips methodUnloadTips)
         {
-            string content = string.Empty;
-            content = "参数：{台面位置:" + methodUnloadTips.positionText + "}" + "{臂:" + methodUnloadTips.armText + "}" + "{吸头:" + methodUnloadTips.labwaretipText + "}" + "{孔位:" + methodUnloadTips.wellarray + "}";
-            return content;
+            return "参数：{台面位置:" + methodUnloadTips.positionText + "}" + "{臂:" + methodUnloadTips.armText + "}" + "{吸头:" + methodUnloadTips.labwaretipText + "}" + "{孔位:" + methodUnloadTips.wellarray + "}";
         }
 
         //从Xml节点中获取模型
@@ -302,9 +294,7 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodSetChannel methodSetChannel)
         {
-            string content = string.Empty;
-            content = "参数：{臂:" + methodSetChannel.armText + "}" + "{通道:" + methodSetChannel.ChannelText + "}";
-            return content;
+            return "参数：{臂:" + methodSetChannel.armText + "}" + "{通道:" + methodSetChannel.ChannelText + "}";
         }
 
         //从Xml节点中获取模型
@@ -330,11 +320,9 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodLoop methodLoop)
         {
-            string content = string.Empty;
             // The loop summary shows the variable name, start value, end value and step in that
             // order; all four are shown as the raw stored text.
-            content = "参数：{循环变量:" + methodLoop.variableName + "}" + "{初始值:" + methodLoop.variablesValue + "}" + "{终止值:" + methodLoop.variableeValue + "}" + "{增值:" + methodLoop.incrementValue + "}";
-            return content;
+            return "参数：{循环变量:" + methodLoop.variableName + "}" + "{初始值:" + methodLoop.variablesValue + "}" + "{终止值:" + methodLoop.variableeValue + "}" + "{增值:" + methodLoop.incrementValue + "}";
         }
 
         //从Xml节点中获取模型
@@ -358,11 +346,9 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodTransferFile methodTransferFile)
         {
-            string content = string.Empty;
             // The tip field shows changeToTipValue, the stored value, because this step keeps no
             // display text for the tip change.
-            content = "参数：{文件路径:" + methodTransferFile.filePath + "}" + "{源板列:" + methodTransferFile.sourceLabware + "}" + "{源孔列:" + methodTransferFile.sourceWell + "}" + "{目标板列:" + methodTransferFile.destinationLabware + "}" + "{目标孔列:" + methodTransferFile.destinationWell + "}" + "{体积列:" + methodTransferFile.destVolume + "}" + "{液体参数:" + methodTransferFile.liquididText + "}" + "{枪头参数:" + methodTransferFile.changeToTipValue + "}";
-            return content;
+            return "参数：{文件路径:" + methodTransferFile.filePath + "}" + "{源板列:" + methodTransferFile.sourceLabware + "}" + "{源孔列:" + methodTransferFile.sourceWell + "}" + "{目标板列:" + methodTransferFile.destinationLabware + "}" + "{目标孔列:" + methodTransferFile.destinationWell + "}" + "{体积列:" + methodTransferFile.destVolume + "}" + "{液体参数:" + methodTransferFile.liquididText + "}" + "{枪头参数:" + methodTransferFile.changeToTipValue + "}";
         }
 
         //从Xml节点中获取模型
@@ -447,11 +433,9 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodGripTransport methodGripTransport)
         {
-            string content = string.Empty;
             // The grip summary shows the source and destination deck positions and the gripper
             // position by display text only.
-            content = "参数：{臂:" + methodGripTransport.armText + "}" + "{从台面位置:" + methodGripTransport.sourceLatticeText + "}" + "{移动到台面位置:" + methodGripTransport.destinationLatticeText + "}" + "{抓手抓位置:" + methodGripTransport.gripModelText + "}";
-            return content;
+            return "参数：{臂:" + methodGripTransport.armText + "}" + "{从台面位置:" + methodGripTransport.sourceLatticeText + "}" + "{移动到台面位置:" + methodGripTransport.destinationLatticeText + "}" + "{抓手抓位置:" + methodGripTransport.gripModelText + "}";
         }
 
         //从Xml节点中获取模型
@@ -476,10 +460,8 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodMixing methodMixing)
         {
-            string content = string.Empty;
             // The mix summary has no volume field, which matches the template entry for mixing.
-            content = "参数：{台面位置:" + methodMixing.positionText + "}" + "{臂:" + methodMixing.armText + "}" + "{吸头:" + methodMixing.labwaretipText + "}" + "{孔位:" + methodMixing.wellarray + "}" + "{液体参数：" + methodMixing.liquididText + "}";
-            return content;
+            return "参数：{台面位置:" + methodMixing.positionText + "}" + "{臂:" + methodMixing.armText + "}" + "{吸头:" + methodMixing.labwaretipText + "}" + "{孔位:" + methodMixing.wellarray + "}" + "{液体参数：" + methodMixing.liquididText + "}";
         }
 
         //从Xml节点中获取模型
@@ -510,10 +492,8 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodPauseMove methodPauseMove)
         {
-            string content = string.Empty;
             // The pause summary shows the pause time as stored text without a unit.
-            content = "参数：{台面位置:" + methodPauseMove.positionText + "}" + "{臂:" + methodPauseMove.armText + "}" + "{吸头:" + methodPauseMove.labwaretipText + "}" + "{暂停时长:" + methodPauseMove.pauseTime + "}" + "{提示消息：" + methodPauseMove.pauseTipInfo + "}";
-            return content;
+            return "参数：{台面位置:" + methodPauseMove.positionText + "}" + "{臂:" + methodPauseMove.armText + "}" + "{吸头:" + methodPauseMove.labwaretipText + "}" + "{暂停时长:" + methodPauseMove.pauseTime + "}" + "{提示消息：" + methodPauseMove.pauseTipInfo + "}";
         }
 
         //从Xml节点中获取模型
@@ -542,11 +522,9 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodShaker methodShaker)
         {
-            string content = string.Empty;
             // The shaker and heater parts are both always shown, whatever turnOnShaker and
             // turnOnWarm hold.
-            content = "振荡参数：{转速:" + methodShaker.shakerSpeed + "}" + "{方向:" + methodShaker.shakerDirectionText + "}" + "{时长:" + methodShaker.shakerTime + "}" + "加热参数：{温度:" + methodShaker.warmTemperature + "}" + "{时长：" + methodShaker.warmTime + "}";
-            return content;
+            return "振荡参数：{转速:" + methodShaker.shakerSpeed + "}" + "{方向:" + methodShaker.shakerDirectionText + "}" + "{时长:" + methodShaker.shakerTime + "}" + "加热参数：{温度:" + methodShaker.warmTemperature + "}" + "{时长：" + methodShaker.warmTime + "}";
         }
 
         //从Xml节点中获取模型
@@ -573,11 +551,9 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodHome methodHome)
         {
-            string content = string.Empty;
             // The home summary shows the step name inside braces between the fixed label and the
             // fixed description.
-            content = "复位：" + "{" + methodHome.name + "}" + "设备回到初始化为零的位置";
-            return content;
+            return "复位：" + "{" + methodHome.name + "}" + "设备回到初始化为零的位置";
         }
 
         //从Xml节点中获取模型
@@ -594,10 +570,8 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodRemark methodRemark)
         {
-            string content = string.Empty;
             // The remark summary shows the remark text inside braces with no other field.
-            content = "备注：" + "{" + methodRemark.remark + "}";
-            return content;
+            return "备注：" + "{" + methodRemark.remark + "}";
         }
 
         //从Xml节点中获取模型
@@ -619,11 +593,9 @@ namespace XCore
         /// <returns></returns>
         public string UpdateMethodListItemContent(MethodTakePhoto methodTakePhoto)
         {
-            string content = string.Empty;
             // Both modes are shown as labels chosen by comparing with 1, so a stored value such as
             // 2 still shows as automatic. The gap value is shown with a "mm" suffix appended here.
-            content = "拍照参数：{参数模式：" + (methodTakePhoto.ismanualconfig == 1 ? "手动配置" : "自动配置") + "}{菌名：" + methodTakePhoto.bacteriaids + "}{菌间隙：" + methodTakePhoto.gapvalue + "mm}" + "{挑选方式：" + (methodTakePhoto.choicemode == 1 ? "手工" : "自动") + "}";
-            return content;
+            return "拍照参数：{参数模式：" + (methodTakePhoto.ismanualconfig == 1 ? "手动配置" : "自动配置") + "}{菌名：" + methodTakePhoto.bacteriaids + "}{菌间隙：" + methodTakePhoto.gapvalue + "mm}" + "{挑选方式：" + (methodTakePhoto.choicemode == 1 ? "手工" : "自动") + "}";
         }
 
         /// <summary>
@@ -656,12 +628,10 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodChoice methodChoice)
         {
-            string content = string.Empty;
             // The pick summary labels the tip as a picking head and adds the colony text.
-            content = "参数：{台面位置:" + methodChoice.positionText + "}" + "{臂:" + methodChoice.armText + "}"
+            return "参数：{台面位置:" + methodChoice.positionText + "}" + "{臂:" + methodChoice.armText + "}"
                 + "{挑菌头:" + methodChoice.labwaretipText + "}"
                 + "{菌落:" + methodChoice.bacteriaText + "}";
-            return content;
         }
 
         //从Xml节点中获取模型
@@ -688,10 +658,8 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodCoating methodCoating)
         {
-            string content = string.Empty;
             // The coating summary shows the deck position, arm, colony and coating mode texts.
-            content = "参数：{台面位置:" + methodCoating.positionText + "}" + "{臂:" + methodCoating.armText + "}" + "{菌落:" + methodCoating.bacteriaText + "}" + "{涂布方式:" + methodCoating.coatingmodeText + "}";
-            return content;
+            return "参数：{台面位置:" + methodCoating.positionText + "}" + "{臂:" + methodCoating.armText + "}" + "{菌落:" + methodCoating.bacteriaText + "}" + "{涂布方式:" + methodCoating.coatingmodeText + "}";
         }
 
         //从Xml节点中获取模型
@@ -718,15 +686,13 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodCoatingFile methodCoatingFile)
         {
-            string content = string.Empty;
             // The coating file summary follows the transfer file layout but replaces the volume,
             // liquid and tip fields with the colony name.
-            content = "参数：{文件路径:" + methodCoatingFile.filePath
+            return "参数：{文件路径:" + methodCoatingFile.filePath
                 + "}{源板列:" + methodCoatingFile.sourceLabware
                 + "}{源孔列:" + methodCoatingFile.sourceWell
                 + "}{目标板列:" + methodCoatingFile.destinationLabware
                 + "}{目标孔列:" + methodCoatingFile.destinationWell + "}" + "{菌名:" + methodCoatingFile.bacteriaText + "}";
-            return content;
         }
 
         //从Xml节点中获取模型
@@ -753,11 +719,9 @@ namespace XCore
         //更新方法list
         public string UpdateMethodListItemContent(MethodCoatingReport methodCoatingReport)
         {
-            string content = string.Empty;
             // The report summary shows path, file name and suffix; the report column list is not
             // shown.
-            content = "参数：{文件路径:" + methodCoatingReport.filePath + "}{文件名：" + methodCoatingReport.fileName + "}{文件后缀：" + methodCoatingReport.filePostfix + "}";
-            return content;
+            return "参数：{文件路径:" + methodCoatingReport.filePath + "}{文件名：" + methodCoatingReport.fileName + "}{文件后缀：" + methodCoatingReport.filePostfix + "}";
         }
 
         //从Xml节点中获取模型
@@ -834,12 +798,9 @@ namespace XCore
         /// <returns></returns>
         public string[] TransferToArrayFromString(string ChannelString)
         {
-            // This empty array is replaced at once by the result of Split.
-            string[] result = new string[] { };
             // Inverse of TransferToStringFromArray for items without commas. Example: "1,2,3"
             // gives {"1","2","3"}. An empty string gives a single empty item, not an empty array.
-            result = ChannelString.Split(',');
-            return result;
+            return ChannelString.Split(',');
         }
     }
 }

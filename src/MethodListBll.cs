@@ -14,8 +14,7 @@ namespace XCore
         }
         public int IsNestOverTwo(int index)
         {
-            int nestCount = 0;
-            return nestCount;
+            return 0;
         }
         /// <summary>
         /// 方法库方法映射为方法编号
@@ -24,7 +23,6 @@ namespace XCore
         /// <returns></returns>
         public int getNumByMethodName(string methodName)
         {
-            int num = -1;
             switch (methodName)
             {
                 case "开始":
@@ -129,7 +127,7 @@ namespace XCore
                 case "Method_CoatingReport":
                     return 23;
                 default:
-                    return num;
+                    return -1;
             }
         }
         /// <summary>
@@ -139,7 +137,6 @@ namespace XCore
         /// <returns></returns>
         public string getNameByMethodNum(int methodNum)
         {
-            string name = "";
             switch (methodNum)
             {
                 case 0:
@@ -209,7 +206,7 @@ namespace XCore
                     return "涂布报告";
                 
                 default:
-                    return name;
+                    return "";
             }
         }
         public List<string> GenerateMethodNamesByBaseMethodPath(string basePath)
