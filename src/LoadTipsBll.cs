@@ -31,21 +31,21 @@ namespace XCore
                 if (methodLoadTips.labwareValue == null || methodLoadTips.labwareValue == "")
                 {
                     methodPropertyInfo.property_name_info = AspirateResourceCHS.labwareText.ToString();
-                };
+                }
                 if (methodLoadTips.positionValue == null || methodLoadTips.positionValue == "")
                 {
                     methodPropertyInfo.property_name_info = AspirateResourceCHS.positionText.ToString();
-                };
+                }
                 if (methodLoadTips.armValue == null || methodLoadTips.armValue == "")
                 {
                     methodPropertyInfo.property_name_info = AspirateResourceCHS.armText.ToString();
-                };
+                }
                 if (methodLoadTips.wellarray == null || methodLoadTips.wellarray == "")
                 {
                     // An empty well array is reported with the labware caption, not a caption of
                     // its own.
                     methodPropertyInfo.property_name_info = AspirateResourceCHS.labwareText.ToString();
-                };
+                }
             }
             else if (strCurrentCulture == "en-US")
             {
@@ -53,19 +53,19 @@ namespace XCore
                 if (methodLoadTips.labwareValue == null || methodLoadTips.labwareValue == "")
                 {
                     methodPropertyInfo.property_name_info = AspirateResourceENU.labwareText.ToString();
-                };
+                }
                 if (methodLoadTips.positionValue == null || methodLoadTips.positionValue == "")
                 {
                     methodPropertyInfo.property_name_info = AspirateResourceENU.positionText.ToString();
-                };
+                }
                 if (methodLoadTips.armValue == null || methodLoadTips.armValue == "")
                 {
                     methodPropertyInfo.property_name_info = AspirateResourceENU.armText.ToString();
-                };
+                }
                 if (methodLoadTips.wellarray == null || methodLoadTips.wellarray == "")
                 {
                     methodPropertyInfo.property_name_info = AspirateResourceENU.labwareText.ToString();
-                };
+                }
             }
 
             return methodPropertyInfo;

@@ -34,19 +34,19 @@ namespace XCore
                 if (methodLoop.variableName == null || methodLoop.variableName == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceCHS.variableName.ToString();
-                };
+                }
                 if (methodLoop.variablesValue == null || methodLoop.variablesValue == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceCHS.variablesValue.ToString();
-                };
+                }
                 if (methodLoop.variableeValue == null || methodLoop.variableeValue == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceCHS.variableeValue.ToString();
-                };
+                }
                 if (methodLoop.incrementValue == null || methodLoop.incrementValue == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceCHS.incrementValue.ToString();
-                };
+                }
             }
             else if (strCurrentCulture == "en-US")
             {
@@ -56,19 +56,19 @@ namespace XCore
                 if (methodLoop.variableName == null || methodLoop.variableName == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceENU.variableName.ToString();
-                };
+                }
                 if (methodLoop.variablesValue == null || methodLoop.variablesValue == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceENU.variablesValue.ToString();
-                };
+                }
                 if (methodLoop.variableeValue == null || methodLoop.variableeValue == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceENU.variableeValue.ToString();
-                };
+                }
                 if (methodLoop.incrementValue == null || methodLoop.incrementValue == "")
                 {
                     methodPropertyInfo.property_name_info = LoopResourceENU.incrementValue.ToString();
-                };
+                }
 
             }
             return methodPropertyInfo;
